@@ -38,7 +38,7 @@ namespace UnityEngine
 		static List<Routine> routines = new List<Routine>();
 		internal static bool sceneStarted;
 		internal static double now;
-		internal static float frameTime;
+		internal static float frameTime, unscaledFrameTime;
 		static long frameCount;
 
 		/// <summary>Empties the scene and sets time, input, sound and the application back to their start.</summary>
@@ -50,7 +50,7 @@ namespace UnityEngine
 			routines.Clear();
 			sceneStarted = false;
 			now = 0;
-			frameTime = 0;
+			frameTime = unscaledFrameTime = 0;
 			Time.timeScale = 1;
 			Application.targetFrameRate = -1;
 			Application.hasQuit = false;
@@ -95,7 +95,8 @@ namespace UnityEngine
 		public static void Frame()
 		{
 			int rate = Application.targetFrameRate > 0 ? Application.targetFrameRate : DefaultFrameRate;
-			frameTime = (float)(1.0 / rate) * Time.timeScale;
+			unscaledFrameTime = (float)(1.0 / rate);
+			frameTime = unscaledFrameTime * Time.timeScale;
 			now += frameTime;
 			frameCount++;
 			var running = new List<MonoBehaviour>();
@@ -213,6 +214,7 @@ namespace UnityEngine
 		public static float timeScale = 1;
 		public static float time { get { return (float)Engine.now; } }
 		public static float deltaTime { get { return Engine.frameTime; } }
+		public static float unscaledDeltaTime { get { return Engine.unscaledFrameTime; } }
 	}
 
 	public static class Input

@@ -3,6 +3,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 
 namespace UnityEngine
@@ -47,6 +48,16 @@ namespace UnityEngine
 			return (Object)map[original];
 		}
 
+		/// <summary>The components of that type on active scene objects.</summary>
+		public static T[] FindObjectsOfType<T>() where T : Component
+		{
+			var found = new List<T>();
+			foreach (GameObject o in Engine.objects)
+				if (o.inScene && o.active)
+					found.AddRange(o.components.OfType<T>());
+			return found.ToArray();
+		}
+
 		/// <summary>Destroys the object, and a GameObject's children, at the end of the frame.</summary>
 		public static void Destroy(Object obj)
 		{
@@ -59,7 +70,7 @@ namespace UnityEngine
 	public sealed class GameObject : Object
 	{
 		internal readonly List<Component> components = new List<Component>();
-		internal bool activeSelf = true;
+		public bool activeSelf { get; private set; } = true;
 		internal bool prefab;
 		public string tag = "Untagged";
 		public Transform transform { get; private set; }
