@@ -476,12 +476,18 @@ Application.targetFrameRate = 30;
 	
 	
 	/// <summary>
-	/// Drops every slot reference and the word string. The letters in the word row are not
-	/// destroyed or moved back.
+	/// Destroys the letters in the word row, whose grid spots were refilled when they were tapped,
+	/// and drops every slot reference and the word string.
 	/// </summary>
 	public void ClearLetterSelections(){
 		
 		letterSelector = null;
+		
+		foreach(Transform slotted in new Transform[]{sel01, sel02, sel03, sel04, sel05, sel06, sel07, sel08, sel09, sel10, sel11, sel12, sel13, sel14, sel15}){
+			if(slotted != null){
+				Destroy(slotted.gameObject);
+			}
+		}
 		
 			sel01 = null;
 			sel02 = null;
@@ -649,91 +655,91 @@ Application.targetFrameRate = 30;
 					// is 20 by default.
 					if(playersWord.Length == 1){
 						score += one;
-						// Each branch sends the running total to the level manager and reports a
+						// Each branch sends the word's points to the level manager and reports a
 						// correct word.
-						levelManager.ScoreBoard(score);
+						levelManager.ScoreBoard(one);
 						levelManager.CorrectWord();
 						
 					}
 					
 					else if (playersWord.Length == 2){
 						score += two;
-						levelManager.ScoreBoard(score);
+						levelManager.ScoreBoard(two);
 						levelManager.CorrectWord();
 						
 					}
 					
 					else if (playersWord.Length == 3){
 						score += three;
-						levelManager.ScoreBoard(score);
+						levelManager.ScoreBoard(three);
 						levelManager.CorrectWord();
 						
 					}
 					
 					else if (playersWord.Length == 4){
 						score += four;
-						levelManager.ScoreBoard(score);
+						levelManager.ScoreBoard(four);
 						levelManager.CorrectWord();
 					}
 						else if (playersWord.Length == 5){
 						score += five;
-						levelManager.ScoreBoard(score);
+						levelManager.ScoreBoard(five);
 						levelManager.CorrectWord();
 						
 					}
 						else if (playersWord.Length == 6){
 						score += six;
-						levelManager.ScoreBoard(score);
+						levelManager.ScoreBoard(six);
 						levelManager.CorrectWord();
 					}
 						else if (playersWord.Length == 7){
 						score += seven;
-						levelManager.ScoreBoard(score);
+						levelManager.ScoreBoard(seven);
 						levelManager.CorrectWord();
 					}
 						else if (playersWord.Length == 8){
 						score += eight;
-						levelManager.ScoreBoard(score);
+						levelManager.ScoreBoard(eight);
 						levelManager.CorrectWord();
 
 					}
 						else if (playersWord.Length == 9){
 						score += nine;
-						levelManager.ScoreBoard(score);
+						levelManager.ScoreBoard(nine);
 						levelManager.CorrectWord();
 					}
 						else if (playersWord.Length == 10){
 						score += ten;
-						levelManager.ScoreBoard(score);
+						levelManager.ScoreBoard(ten);
 						levelManager.CorrectWord();
 					}
 					
 						else if (playersWord.Length == 11){
 						score += eleven;
-						levelManager.ScoreBoard(score);
+						levelManager.ScoreBoard(eleven);
 						levelManager.CorrectWord();
 					}
 					
 						else if (playersWord.Length == 12){
 						score += twelve;
-						levelManager.ScoreBoard(score);
+						levelManager.ScoreBoard(twelve);
 						levelManager.CorrectWord();
 					}
 						else if (playersWord.Length == 13){
 						score += thirteen;
-						levelManager.ScoreBoard(score);
+						levelManager.ScoreBoard(thirteen);
 						levelManager.CorrectWord();
 					}
 						else if (playersWord.Length == 14){
 						score += fourteen;
-						levelManager.ScoreBoard(score);
+						levelManager.ScoreBoard(fourteen);
 						levelManager.CorrectWord();
 
 					}
 						else if (playersWord.Length == 15)
 						{
 						score += fifteen;
-						levelManager.ScoreBoard(score);
+						levelManager.ScoreBoard(fifteen);
 						levelManager.CorrectWord();
 					}
 					

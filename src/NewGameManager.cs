@@ -348,10 +348,9 @@ public class NewGameManager : MonoBehaviour {
                 this.menus.quitMenu.gameObject.active = true;
                 this.quitGame = true;
             }
-            // Runs only while quitGame is false, i.e. when the quit menu came from the pause, lose
-            // or out-of-time path. It restores timeScale 1 and brings back the lose or out-of-time
-            // screen.
-            if (raycastHit2D.collider.tag == "cancel" && !this.quitGame)
+            // Closes the quit menu whichever path raised it: it clears quitGame, restores
+            // timeScale 1 and brings back the lose or out-of-time screen.
+            if (raycastHit2D.collider.tag == "cancel")
             {
                 UnityEngine.Time.timeScale = 1;
                 this.quitGame = false;
@@ -417,8 +416,8 @@ public class NewGameManager : MonoBehaviour {
             {
                 // Confirming from a paused, lost or out-of-time state goes back to the main menu.
                 // It hides every overlay, stops the countdown, destroys the board, restores
-                // timeScale and resets lives to 3; the HUD counters are reset later, when play is
-                // pressed.
+                // timeScale and resets and redraws lives at 3; the HUD counters are reset later, when
+                // play is pressed.
                 if (raycastHit2D.collider.tag == "confirm" && this.pauseGame == en)
                 {
                     this.menus.pauseMenu.gameObject.active = false;
@@ -440,6 +439,7 @@ public class NewGameManager : MonoBehaviour {
                     this.loseGame = false;
                     this.showMainMenu = true;
                     this.retries = 3;
+                    this.RetryCount();
                     this.menus.mainMenu.gameObject.active = true;
                 }
             }
@@ -545,6 +545,7 @@ public class NewGameManager : MonoBehaviour {
                                 this.loseGame = false;
                                 this.showMainMenu = true;
                                 this.retries = 3;
+                                this.RetryCount();
                                 this.menus.mainMenu.gameObject.active = true;
                             }
                         }
@@ -815,6 +816,7 @@ public class NewGameManager : MonoBehaviour {
         this.InvokeRepeating("LevelTimer", 1f, 1f);
         this.nextLevel = false;
         this.loseGame = false;
+        this.pauseGame = false;
         this.RetryCount();
     }
 

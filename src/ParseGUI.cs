@@ -22,8 +22,7 @@ public class ParseGUI : System.Object
 	/// <summary>
 	/// Puts the digits of amount on up to ten display objects. go1 always gets the ones digit, go2
 	/// the tens, and so on, so digits line up from the right whatever the length. Objects beyond
-	/// the digit count are left as they were, so a shorter number can leave older digits on screen
-	/// in the unused higher places.
+	/// the digit count show 0, so a shorter number leaves no older digits on screen.
 	/// </summary>
 	public virtual void  ParseIntGUI ( GameObject go1  ,   GameObject go2  ,   GameObject go3  ,   GameObject go4  ,   GameObject go5  ,   GameObject go6  ,   GameObject go7  ,   GameObject go8  ,   GameObject go9  ,   GameObject go10  ,   int amount  )   {
   int value  =  amount ;
@@ -31,8 +30,12 @@ public class ParseGUI : System.Object
   int intFontColNumber ;
   string fontDigit  =  null ;
 
-  // A single digit also sets go2 to column 0, so the tens place shows a 0 (5 shows as 05). Numbers
-  // of three or more digits do not clear their unused higher objects this way.
+  // Every place starts at column 0, so the unused higher places show 0 (5 shows as 05); the
+  // branches below then draw the number's own digits.
+  foreach (GameObject place in new GameObject[] {go1, go2, go3, go4, go5, go6, go7, go8, go9, go10}) {
+    SetSpriteAnimation (place,10,1,0,0,10,0);
+  }
+
   if (stringAmount.Length == 1) {
     // The digit character is parsed back to 0–9 and used directly as the sprite column, so the
     // sheet's columns must be ordered 0 to 9 from the left.
