@@ -134,7 +134,7 @@ public class GameScene
 		return UnityEngine.Object.FindObjectsOfType<BoxCollider2D>().Where(c => c.enabled).Select(c => c.gameObject);
 	}
 
-	void ClickAt(Vector3 world)
+	public void ClickAt(Vector3 world)
 	{
 		Engine.Click(camera.WorldToScreenPoint(world));
 		Engine.Frame();

@@ -20,4 +20,15 @@ public class MyCheckerTests
 		checker.wordToCheck = "QZXV";
 		Assert.False(checker.checkWord());
 	}
+
+	[Fact]
+	public void TheMatchIsExactAndCaseSensitive()
+	{
+		MyChecker checker = Woken();
+		foreach (string near in new[] { "cat", "Cat", "CAT ", "CATS2" })
+		{
+			checker.wordToCheck = near;
+			Assert.False(checker.checkWord());
+		}
+	}
 }

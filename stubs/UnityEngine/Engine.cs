@@ -187,7 +187,9 @@ namespace UnityEngine
 		static void Kill(Object o)
 		{
 			var go = o as GameObject;
-			if (go == null)
+			if (o.destroyed)
+				return;
+			if ((object)go == null)
 			{
 				var c = (Component)o;
 				if (c is Transform)
