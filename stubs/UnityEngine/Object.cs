@@ -117,11 +117,6 @@ namespace UnityEngine
 			return components.Find(c => type.IsInstanceOfType(c));
 		}
 
-		public T GetComponent<T>() where T : Component
-		{
-			return (T)GetComponent(typeof(T));
-		}
-
 		public T[] GetComponentsInChildren<T>() where T : Component
 		{
 			return transform.GetComponentsInChildren<T>(false);

@@ -44,12 +44,6 @@ namespace UnityEngine
 		{
 			scales[name] = value;
 		}
-
-		public Vector2 GetTextureScale(string name)
-		{
-			Vector2 value;
-			return scales.TryGetValue(name, out value) ? value : new Vector2(1, 1);
-		}
 	}
 
 	public struct Color
