@@ -150,10 +150,10 @@ public class GameScene
 		return true;
 	}
 
-	/// <summary>Clicks the letter at a row (1 = top) and column (1 = left) of the board; false if none is there.</summary>
+	/// <summary>Clicks the letter at a row (1 = top, 9 = the word row) and column (1 = left) of the board; false if none is there.</summary>
 	public bool Tap(int row, int col)
 	{
-		Transform letter = Tiles().FirstOrDefault(t => Row(t) == row && Col(t) == col && t.tag == "letter");
+		Transform letter = row == 9 ? WordTiles().ElementAtOrDefault(col - 1) : Tiles().FirstOrDefault(t => Row(t) == row && Col(t) == col && t.tag == "letter");
 		if (letter == null)
 			return false;
 		ClickAt(letter.position);
@@ -203,10 +203,15 @@ public class GameScene
 		return Enumerable.Range(1, 8).Select(row => string.Concat(Enumerable.Range(1, 8).Select(col => tiles.Where(t => Row(t) == row && Col(t) == col).Select(Face).FirstOrDefault() ?? " "))).ToArray();
 	}
 
+	IEnumerable<Transform> WordTiles()
+	{
+		return Tiles().Where(t => Math.Abs(t.position.y - WordRow) < 0.1f).OrderBy(t => t.position.x);
+	}
+
 	/// <summary>The letters in the word row, left to right.</summary>
 	public string Word()
 	{
-		return string.Concat(Tiles().Where(t => Math.Abs(t.position.y - WordRow) < 0.1f).OrderBy(t => t.position.x).Select(Face));
+		return string.Concat(WordTiles().Select(Face));
 	}
 
 	/// <summary>The number the digit objects show, most significant first, read from their texture offsets.</summary>
@@ -249,7 +254,7 @@ public class GameScene
 		{
 			lines.Add("   12345678");
 			lines.AddRange(board.Select((row, i) => " " + (i + 1) + " " + row));
-			lines.Add("word: " + Word());
+			lines.Add(" 9 " + Word() + "  (the word row)");
 			if (ChangeEffect() != null)
 				lines.Add("change effect under row/col " + ChangeEffect());
 		}

@@ -5,7 +5,7 @@ using UnityEngine;
 
 public static class Program
 {
-	const string Usage = "commands: click TAG | tap ROW COL | wait SECONDS | key K";
+	const string Usage = "commands: click TAG | tap ROW COL (row 9 = the word row) | wait SECONDS | key K";
 
 	public static void Main()
 	{

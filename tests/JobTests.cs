@@ -48,7 +48,7 @@ public class JobTests
 		Play.Spell(scene, "TAC");
 		Assert.Equal("TAC", scene.Word());
 		Assert.Equal(3, string.Concat(scene.Board()).Count(c => c == '_'));
-		scene.ClickAt(Play.Board(scene).sel01.position);
+		scene.Tap(9, 1);
 		Assert.Equal("TAC", scene.Word());
 		scene.Wait(3);
 		Assert.DoesNotContain('_', string.Concat(scene.Board()));
