@@ -244,10 +244,11 @@ public class GameScene
 	/// <summary>What the screen shows, and the sounds heard since the last call.</summary>
 	public string Screen()
 	{
-		var lines = new List<string> { "up: " + string.Join(" ", MenusUp().Concat(manager.ourGUI.gameObject.active ? new[] { "HUD" } : new string[0])) };
+		string[] menus = MenusUp();
+		var lines = new List<string> { "up: " + string.Join(" ", menus.Concat(manager.ourGUI.gameObject.active ? new[] { "HUD" } : new string[0])) };
 		lines.Add(string.Format("score {0}  level {1}  time {2}  need {3}  correct {4}  miss {5}  lives {6}",
 			Digits("score", 6), Digits("level", 2), Digits("time", 2), Digits("need", 2), Digits("correct", 2), Digits("miss", 2), Lives()));
-		if (MenusUp().Contains("completedMenu"))
+		if (menus.Contains("completedMenu"))
 			lines.Add(string.Format("completed: score {0}  correct {1}  miss {2}", Digits("comScore", 6), Digits("comCorrect", 2), Digits("comMiss", 2)));
 		string[] board = Board();
 		if (board.Length > 0)
@@ -255,8 +256,9 @@ public class GameScene
 			lines.Add("   12345678");
 			lines.AddRange(board.Select((row, i) => " " + (i + 1) + " " + row));
 			lines.Add(" 9 " + Word() + "  (the word row)");
-			if (ChangeEffect() != null)
-				lines.Add("change effect under row/col " + ChangeEffect());
+			string effect = ChangeEffect();
+			if (effect != null)
+				lines.Add("change effect under row/col " + effect);
 		}
 		lines.Add("buttons: " + string.Join(" ", Clickable().Select(o => o.tag).Where(t => t != "letter").Distinct()));
 		if (AudioSource.heard.Count > 0)

@@ -99,12 +99,7 @@ namespace UnityEngine
 			frameTime = unscaledFrameTime * Time.timeScale;
 			now += frameTime;
 			frameCount++;
-			var running = new List<MonoBehaviour>();
-			foreach (GameObject o in objects.ToArray())
-				if (o.inScene && o.active)
-					foreach (Component c in o.components.ToArray())
-						if (c is MonoBehaviour && ((MonoBehaviour)c).enabled)
-							running.Add((MonoBehaviour)c);
+			MonoBehaviour[] running = Array.FindAll(Object.FindObjectsOfType<MonoBehaviour>(), b => b.enabled);
 			foreach (MonoBehaviour b in running)
 				if (!b.started)
 				{
@@ -186,9 +181,9 @@ namespace UnityEngine
 
 		static void Kill(Object o)
 		{
-			var go = o as GameObject;
 			if (o.destroyed)
 				return;
+			var go = o as GameObject;
 			if ((object)go == null)
 			{
 				var c = (Component)o;

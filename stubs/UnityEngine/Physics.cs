@@ -66,14 +66,9 @@ namespace UnityEngine
 		public static RaycastHit2D Raycast(Vector2 origin, Vector2 direction)
 		{
 			var hit = new RaycastHit2D();
-			foreach (GameObject o in Engine.objects)
-				if (o.inScene && o.active)
-					foreach (Component c in o.components)
-					{
-						var collider = c as Collider2D;
-						if (collider != null && collider.enabled && collider.OverlapPoint(origin))
-							hit.collider = collider;
-					}
+			foreach (Collider2D collider in Object.FindObjectsOfType<Collider2D>())
+				if (collider.enabled && collider.OverlapPoint(origin))
+					hit.collider = collider;
 			return hit;
 		}
 	}
