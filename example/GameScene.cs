@@ -64,7 +64,6 @@ public class GameScene
 		manager.buttonSound = Clip("button", 0.2f);
 		manager.letterSound = Clip("letter", 0.2f);
 		manager.wordsNeededModifier = 2;
-		manager.wordsNeeded = 1;
 
 		GameObject template = Make("GameBoard", null, 0, 0);
 		Engine.MakePrefab(template);

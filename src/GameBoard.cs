@@ -89,8 +89,8 @@ public class GameBoard : MonoBehaviour
 	public int eight = 40;
 	public int nine = 50;
 	public int ten = 75;
-	public int eleven = 150;
-	public int twelve = 125;
+	public int eleven = 125;
+	public int twelve = 150;
 	public int thirteen = 200;
 	public int fourteen = 275;
 	public int fifteen = 350;
@@ -186,6 +186,10 @@ Application.targetFrameRate = 30;
 	/// matter how the letter objects are named.
 	/// </summary>
 	public bool  CheckWord (){
+	
+		// With no letter tapped there is no word yet, so a submit does nothing.
+		if(playersWord == null)
+			return false;
 	
 		// set the string that we will be checking against the Game Dictionary.	
 				testDict.wordToCheck = playersWord.ToUpper();

@@ -112,7 +112,8 @@ public class LevelManager : MonoBehaviour {
 	
 	/// <summary>
 	/// Guard pairing completion with continue: GameState clears it when the quota is met, so
-	/// completion runs once, and continue is accepted only while it is false, then sets it again.
+	/// completion runs once, and LevelTime when the time runs out; continue is accepted only while
+	/// it is false, then sets it again.
 	/// </summary>
 	public bool newLevelTime = true;
 	
@@ -681,12 +682,15 @@ public class LevelManager : MonoBehaviour {
 	public virtual void LevelTime () {
 		
 		// Decrement and test in one step; stepping a whole-valued timer by 1 reaches exactly 0,
-		// which zeroes both digits, sets state 3 and stops the tick before "0" is drawn below.
+		// which zeroes both digits, sets state 3, removes the board, lets continue through and
+		// stops the tick before "0" is drawn below.
 		if((timer -= 1) == 0){
 			//move anim sprite timer to 0
 			SetSpriteAnimation(time1,10,1,0,0,10,0,"font1");
 			SetSpriteAnimation(time2,10,1,0,0,10,0,"font2");
 			gameState = 3;
+			Destroy(ourGameBoard.gameObject);
+			newLevelTime = false;
 			CancelInvoke("LevelTime");
 		}
 		

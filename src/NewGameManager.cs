@@ -555,8 +555,8 @@ public class NewGameManager : MonoBehaviour {
         }
         // The !showCompletedMenu guard makes this fire once per level: LevelComplete sets
         // showCompletedMenu, and only the completed menu's continue clears it before NewGame sets
-        // a new word count.
-        if ((this.wordsNeeded == 0 && !this.showCompletedMenu))
+        // a new word count. The !showMainMenu guard keeps it off the main menu, where no level runs.
+        if ((this.wordsNeeded == 0 && !this.showCompletedMenu && !this.showMainMenu))
         {
             this.newLevelTime = true;
             this.LevelComplete();

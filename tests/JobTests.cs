@@ -16,7 +16,7 @@ public class JobTests
 	public void J1_StartShowsTheMainMenuAndPlaysTheMusicInTurn()
 	{
 		GameScene scene = GameScene.Build();
-		Engine.Frame();
+		Assert.Equal("", Play.Errors(() => Engine.Frame()));
 		Assert.Equal(new[] { "mainMenu" }, scene.MenusUp());
 		Assert.Equal("20", scene.Digits("time", 2));
 		Assert.Equal("000000 00 00 00 00", string.Join(" ", scene.Digits("score", 6), scene.Digits("level", 2), scene.Digits("need", 2), scene.Digits("correct", 2), scene.Digits("miss", 2)));
@@ -58,6 +58,7 @@ public class JobTests
 	public void J4_ACorrectWordScoresAndAddsTime()
 	{
 		GameScene scene = Play.Start("C", "A", "T");
+		Assert.Equal("", Play.Errors(() => scene.Click("submit")));
 		Heard();
 		Play.Submit(scene, "CAT");
 		Assert.Equal("000010 01 02", string.Join(" ", scene.Digits("score", 6), scene.Digits("correct", 2), scene.Digits("need", 2)));

@@ -16,6 +16,23 @@ static class Play
 		return scene;
 	}
 
+	/// <summary>Runs the steps and returns the errors the engine logged meanwhile.</summary>
+	public static string Errors(System.Action steps)
+	{
+		System.IO.TextWriter before = System.Console.Error;
+		var errors = new System.IO.StringWriter();
+		System.Console.SetError(errors);
+		try
+		{
+			steps();
+		}
+		finally
+		{
+			System.Console.SetError(before);
+		}
+		return errors.ToString();
+	}
+
 	public static GameBoard Board(GameScene scene)
 	{
 		return (GameBoard)scene.manager.ourGameBoard.GetComponent(typeof(GameBoard));
