@@ -44,8 +44,6 @@ public class GameManager : MonoBehaviour {
 	// Update is called once per frame
 	public virtual void Update () {
 
-		bool trueThat = true;
-
 		if (Input.GetMouseButtonDown(0)) {
 			
 			// A zero direction makes the raycast a point test at the clicked world position.
@@ -58,7 +56,7 @@ public class GameManager : MonoBehaviour {
 				
 				print(letterSelector.letterPointValue);
 				
-				if (letterSelector.selected == trueThat) {
+				if (letterSelector.selected) {
 					
 					letterSelector.selected = false;
 					

@@ -310,7 +310,6 @@ public class LevelManager : MonoBehaviour {
 	}//Update()
 
 	public virtual void GameState () {
-		bool trueOne = true;
 		if(gameState == 0) {
 			showMainMenu = true;
 			MainMenu();
@@ -318,7 +317,7 @@ public class LevelManager : MonoBehaviour {
 		else if(gameState == 1) {
 			// Completion: ScoreBoard adds score to itself, so 30 becomes 60, then NextLevel
 			// receives 60 and draws it on the completion screen.
-			if(wordsNeeded == 0 && newLevelTime == trueOne) {
+			if(wordsNeeded == 0 && newLevelTime) {
 				Destroy(ourGameBoard.gameObject);
 				ScoreBoard(score);
 				gameState = 2;

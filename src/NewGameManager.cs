@@ -230,8 +230,6 @@ public class NewGameManager : MonoBehaviour {
     /// </summary>
     public virtual void Update()
     {
-        // en is always true, so each x == en test below simply checks that x is true.
-        bool en = true;
         this.LevelChecker();
         if (UnityEngine.Input.GetMouseButtonDown(0))
         {
@@ -270,7 +268,7 @@ public class NewGameManager : MonoBehaviour {
             }
             else
             {
-                if (raycastHit2D.collider.tag == "soundOn" && this.soundOn == en)
+                if (raycastHit2D.collider.tag == "soundOn" && this.soundOn)
                 {
                     UnityEngine.AudioListener.volume = 0;
                     this.soundOnButton.gameObject.active = false;
@@ -303,7 +301,7 @@ public class NewGameManager : MonoBehaviour {
             {
                 // Reverses the pause: it re-enables the board's colliders, restores timeScale 1
                 // and clears pauseGame.
-                if (raycastHit2D.collider.tag == "pauseContinue" && this.pauseGame == en)
+                if (raycastHit2D.collider.tag == "pauseContinue" && this.pauseGame)
                 {
                     this.quitButton.gameObject.active = true;
                     this.ourGUI.gameObject.active = true;
@@ -325,14 +323,14 @@ public class NewGameManager : MonoBehaviour {
                     // Once loseGame or outOfTime is set, any click the two branches above don't
                     // take lands here, whatever its tag. It swaps the lose or out-of-time screen
                     // for the quit menu.
-                    if ((((raycastHit2D.collider.tag == "pauseQuit" && this.pauseGame == en) || this.loseGame == en) || this.outOfTime == en))
+                    if ((((raycastHit2D.collider.tag == "pauseQuit" && this.pauseGame) || this.loseGame) || this.outOfTime))
                     {
                         this.menus.pauseMenu.gameObject.active = false;
-                        if (this.loseGame == en)
+                        if (this.loseGame)
                         {
                             this.menus.loseMenu.gameObject.active = false;
                         }
-                        if (this.outOfTime == en)
+                        if (this.outOfTime)
                         {
                             this.menus.outOfTimeMenu.gameObject.active = false;
                         }
@@ -355,18 +353,18 @@ public class NewGameManager : MonoBehaviour {
                 UnityEngine.Time.timeScale = 1;
                 this.quitGame = false;
                 this.menus.quitMenu.gameObject.active = false;
-                if (this.loseGame == en)
+                if (this.loseGame)
                 {
                     this.menus.loseMenu.gameObject.active = true;
                 }
-                if (this.outOfTime == en)
+                if (this.outOfTime)
                 {
                     this.menus.outOfTimeMenu.gameObject.active = true;
                 }
             }
             // Application.Quit is ignored in the Unity editor; the print still logs the click
             // there.
-            if (raycastHit2D.collider.tag == "confirm" && this.quitGame == en)
+            if (raycastHit2D.collider.tag == "confirm" && this.quitGame)
             {
                 UnityEngine.Application.Quit();
                 MonoBehaviour.print("this is working");
@@ -376,7 +374,7 @@ public class NewGameManager : MonoBehaviour {
             if (raycastHit2D.collider.tag == "info")
             {
                 this.menus.instructionsMenu.gameObject.active = true;
-                if (this.pauseGame == en)
+                if (this.pauseGame)
                 {
                     this.menus.pauseMenu.gameObject.active = false;
                 }
@@ -384,18 +382,18 @@ public class NewGameManager : MonoBehaviour {
             if (raycastHit2D.collider.tag == "infoClose")
             {
                 this.menus.instructionsMenu.gameObject.active = false;
-                if (this.pauseGame == en)
+                if (this.pauseGame)
                 {
                     this.menus.pauseMenu.gameObject.active = true;
                 }
             }
             // Checked independently of the cancel test above. While paused it returns from the
             // quit menu to the pause menu, or to the out-of-time screen when time has run out.
-            if (raycastHit2D.collider.tag == "cancel" && this.pauseGame == en)
+            if (raycastHit2D.collider.tag == "cancel" && this.pauseGame)
             {
                 this.menus.pauseMenu.gameObject.active = true;
                 this.menus.quitMenu.gameObject.active = false;
-                if (this.outOfTime == en)
+                if (this.outOfTime)
                 {
                     this.menus.pauseMenu.gameObject.active = false;
                     this.menus.quitMenu.gameObject.active = false;
@@ -405,7 +403,7 @@ public class NewGameManager : MonoBehaviour {
             // The lose path leaves LevelTimer repeating, so it is cancelled here before RetryLevel
             // starts a new one. Without this, two countdowns would each take a second off every
             // second.
-            if (raycastHit2D.collider.tag == "retry" && this.loseGame == en)
+            if (raycastHit2D.collider.tag == "retry" && this.loseGame)
             {
                 this.CancelInvoke("LevelTimer");
                 this.timer = this.resetTimer;
@@ -418,7 +416,7 @@ public class NewGameManager : MonoBehaviour {
                 // It hides every overlay, stops the countdown, destroys the board, restores
                 // timeScale and resets and redraws lives at 3; the HUD counters are reset later, when
                 // play is pressed.
-                if (raycastHit2D.collider.tag == "confirm" && this.pauseGame == en)
+                if (raycastHit2D.collider.tag == "confirm" && this.pauseGame)
                 {
                     this.menus.pauseMenu.gameObject.active = false;
                     this.menus.quitMenu.gameObject.active = false;
@@ -445,7 +443,7 @@ public class NewGameManager : MonoBehaviour {
             }
             // This chain is keyed by the show* flags rather than by which menu objects are active:
             // showMainMenu handles play, and showCompletedMenu handles continue and quitButton.
-            if (this.showMainMenu == en)
+            if (this.showMainMenu)
             {
                 if (raycastHit2D.collider != null)
                 {
@@ -469,7 +467,7 @@ public class NewGameManager : MonoBehaviour {
             }
             else
             {
-                if (this.showPauseMenu == en)
+                if (this.showPauseMenu)
                 {
                     if (raycastHit2D.collider != null)
                     {
@@ -502,7 +500,7 @@ public class NewGameManager : MonoBehaviour {
                 {
                     // Here continue sets nextLevel and clears freshGame, so NewGame takes the
                     // next-level branch, which keeps the score.
-                    if (this.showCompletedMenu == en)
+                    if (this.showCompletedMenu)
                     {
                         if (raycastHit2D.collider != null)
                         {
@@ -588,9 +586,8 @@ public class NewGameManager : MonoBehaviour {
     /// </summary>
     public virtual void NewGame()
     {
-        bool en = true;
         UnityEngine.Transform de = null;
-        if (((this.freshGame == en && this.showGameBoard == en) && !this.nextLevel))
+        if (((this.freshGame && this.showGameBoard) && !this.nextLevel))
         {
             this.NextLevel();
             this.score = 0;
@@ -612,7 +609,7 @@ public class NewGameManager : MonoBehaviour {
         }
         else
         {
-            if (((this.nextLevel == en && this.showGameBoard == en) && !this.freshGame))
+            if (((this.nextLevel && this.showGameBoard) && !this.freshGame))
             {
                 this.menus.completedMenu.gameObject.active = false;
                 this.ourGUI.gameObject.active = true;
@@ -648,8 +645,7 @@ public class NewGameManager : MonoBehaviour {
     /// </summary>
     public virtual void LevelComplete()
     {
-        bool en = true;
-        if (this.newLevelTime == en)
+        if (this.newLevelTime)
         {
             this.CancelInvoke("LevelTimer");
             UnityEngine.Object.Destroy(this.ourGameBoard.gameObject);
@@ -672,8 +668,7 @@ public class NewGameManager : MonoBehaviour {
     /// </summary>
     public virtual void MainMenu()
     {
-        bool en = true;
-        if ((this.showMainMenu == en && this.gameState == 0))
+        if ((this.showMainMenu && this.gameState == 0))
         {
             this.parseGUI.ParseIntGUI(this.guiObject.time1, this.guiObject.time2, null, null, null, null, null, null, null, null, ((int)(this.timer)));
         }
