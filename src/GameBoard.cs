@@ -529,121 +529,91 @@ Application.targetFrameRate = 30;
 					
 					if(sel01 != null){
 										
-										Transform DestroyWord = sel01;
-										
-										Destroy (DestroyWord.gameObject);
+										Destroy (sel01.gameObject);
 										sel01 = null;
 										
 									}
 							if(sel02 != null){
 										
-										Transform DestroyWord2 = sel02;
-										
-										Destroy (DestroyWord2.gameObject);
+										Destroy (sel02.gameObject);
 										sel02 = null;
 										
 									}
 							if(sel03 != null){
 										
-										Transform DestroyWord3 = sel03;
-										
-										Destroy (DestroyWord3.gameObject);
+										Destroy (sel03.gameObject);
 										sel03 = null;
 										
 									}
 							if(sel04 != null){
 										
-										Transform DestroyWord4 = sel04;
-										
-										Destroy (DestroyWord4.gameObject);
+										Destroy (sel04.gameObject);
 										sel04 = null;
 										
 									}
 							if(sel05 != null){
 										
-										Transform DestroyWord5 = sel05;
-										
-										Destroy (DestroyWord5.gameObject);
+										Destroy (sel05.gameObject);
 										sel05 = null;
 										
 									}
 							if(sel06 != null){
 										
-										Transform DestroyWord6 = sel06;
-										
-										Destroy (DestroyWord6.gameObject);
+										Destroy (sel06.gameObject);
 										sel06 = null;
 										
 									}
 							if(sel07 != null){
 										
-										Transform DestroyWord7 = sel07;
-										
-										Destroy (DestroyWord7.gameObject);
+										Destroy (sel07.gameObject);
 										sel07 = null;
 										
 									}
 							if(sel08 != null){
 										
-										Transform DestroyWord8 = sel08;
-										
-										Destroy (DestroyWord8.gameObject);
+										Destroy (sel08.gameObject);
 										sel08 = null;
 										
 									}
 							if(sel09 != null){
 										
-										Transform DestroyWord9 = sel09;
-										
-										Destroy (DestroyWord9.gameObject);
+										Destroy (sel09.gameObject);
 										sel09 = null;
 										
 									}
 							if(sel10 != null){
 										
-										Transform DestroyWord10 = sel10;
-										
-										Destroy (DestroyWord10.gameObject);
+										Destroy (sel10.gameObject);
 										sel10 = null;
 										
 									}
 							if(sel11 != null){
 										
-										Transform DestroyWord11 = sel11;
-										
-										Destroy (DestroyWord11.gameObject);
+										Destroy (sel11.gameObject);
 										sel11 = null;
 										
 									}
 							if(sel12 != null){
 										
-										Transform DestroyWord12 = sel12;
-										
-										Destroy (DestroyWord12.gameObject);
+										Destroy (sel12.gameObject);
 										sel12 = null;
 										
 									}
 							if(sel13 != null){
 										
-										Transform DestroyWord13 = sel13;
-										
-										Destroy (DestroyWord13.gameObject);
+										Destroy (sel13.gameObject);
 										sel13 = null;
 										
 									}
 							if(sel14 != null){
 										
-										Transform DestroyWord14 = sel14;
-										
-										Destroy (DestroyWord14.gameObject);
+										Destroy (sel14.gameObject);
 										sel14 = null;
 										
 									}
 							if(sel15 != null){
 										
-										Transform DestroyWord15 = sel15;
-										
-										Destroy (DestroyWord15.gameObject);
+										Destroy (sel15.gameObject);
 										sel15 = null;
 										
 									}
@@ -759,107 +729,77 @@ Application.targetFrameRate = 30;
 				else if(isWord == false){
 				
 				if(sel01 != null){
-									Transform deSelect = sel01;
-									
-									Destroy (deSelect.gameObject);
+									Destroy (sel01.gameObject);
 									sel01 = null;
 									
 								}
 						if(sel02 != null){
-									Transform deSelect2 = sel02;
-									
-									Destroy (deSelect2.gameObject);
+									Destroy (sel02.gameObject);
 									sel02 = null;
 									
 								}
 						if(sel03 != null){
-									Transform deSelect3 = sel03;
-									
-									Destroy (deSelect3.gameObject);
+									Destroy (sel03.gameObject);
 									sel03 = null;
 									
 								}
 						if(sel04 != null){
-									Transform deSelect4 = sel04;
-									
-									Destroy (deSelect4.gameObject);
+									Destroy (sel04.gameObject);
 									sel04 = null;
 									
 								}
 						if(sel05 != null){
-									Transform deSelect5 = sel05;
-									
-									Destroy (deSelect5.gameObject);
+									Destroy (sel05.gameObject);
 									sel05 = null;
 									
 								}
 						if(sel06 != null){
-									Transform deSelect6 = sel06;
-									
-									Destroy (deSelect6.gameObject);
+									Destroy (sel06.gameObject);
 									sel06 = null;
 									
 								}
 						if(sel07 != null){
-									Transform deSelect7 = sel07;
-									
-									Destroy (deSelect7.gameObject);
+									Destroy (sel07.gameObject);
 									sel07 = null;
 									
 								}
 						if(sel08 != null){
-									Transform deSelect8 = sel08;
-									
-									Destroy (deSelect8.gameObject);
+									Destroy (sel08.gameObject);
 									sel08 = null;
 									
 								}
 						if(sel09 != null){
-									Transform deSelect9 = sel09;
-									
-									Destroy (deSelect9.gameObject);
+									Destroy (sel09.gameObject);
 									sel09 = null;
 									
 								}
 						if(sel10 != null){
-									Transform deSelect10 = sel10;
-									
-									Destroy (deSelect10.gameObject);
+									Destroy (sel10.gameObject);
 									sel10 = null;
 									
 								}
 						if(sel11 != null){
-									Transform deSelect11 = sel11;
-									
-									Destroy (deSelect11.gameObject);
+									Destroy (sel11.gameObject);
 									sel11 = null;
 									
 								}
 						if(sel12 != null){
-									Transform deSelect12 = sel12;
-									
-									Destroy (deSelect12.gameObject);
+									Destroy (sel12.gameObject);
 									sel12 = null;
 									
 								}
 						if(sel13 != null){
-									Transform deSelect13 = sel13;
-									
-									Destroy (deSelect13.gameObject);
+									Destroy (sel13.gameObject);
 									sel13 = null;
 									
 								}
 						if(sel14 != null){
-									Transform deSelect14 = sel14;
-									
-									Destroy (deSelect14.gameObject);
+									Destroy (sel14.gameObject);
 									sel14 = null;
 									
 								}
 						if(sel15 != null){
-									Transform deSelect15 = sel15;
-									
-									Destroy (deSelect15.gameObject);
+									Destroy (sel15.gameObject);
 									sel15 = null;
 									
 								}
