@@ -189,7 +189,6 @@ public class LevelManager : MonoBehaviour {
 		if (Input.GetMouseButtonDown(0)) {
 			
 			RaycastHit2D hit = Physics2D.Raycast(gameCamera.ScreenToWorldPoint(Input.mousePosition), Vector2.zero);
-			Transform newBoard = null;
 			
 				// Checked regardless of gameState, but only accepted after a completed level has
 				// cleared newLevelTime.
@@ -210,8 +209,7 @@ public class LevelManager : MonoBehaviour {
 					
 					// Spawns a fresh board at the prefab's x and y with z 0; ourGameBoard now
 					// refers to this instance, so quit-confirm and completion destroy it.
-					newBoard = (Transform)Instantiate(newGameBoard, new Vector3(newGameBoard.position.x, newGameBoard.position.y,0) , Quaternion.identity);
-					ourGameBoard = newBoard;
+					ourGameBoard = (Transform)Instantiate(newGameBoard, new Vector3(newGameBoard.position.x, newGameBoard.position.y,0) , Quaternion.identity);
 			
 					// First tick comes after one second; timer was already restored to resetTimer
 					// while the level-end screen showed.
@@ -239,8 +237,7 @@ public class LevelManager : MonoBehaviour {
 						wordsNeeded = originalWordsNeeded + wordsNeededModifier + level;
 						WordsNeeded();
 						
-						newBoard = (Transform)Instantiate(newGameBoard, new Vector3(newGameBoard.position.x, newGameBoard.position.y, 0) , Quaternion.identity);
-						ourGameBoard = newBoard;
+						ourGameBoard = (Transform)Instantiate(newGameBoard, new Vector3(newGameBoard.position.x, newGameBoard.position.y, 0) , Quaternion.identity);
 					}
 				}//GameState0
 				else if (gameState == 1) {

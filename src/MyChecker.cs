@@ -28,8 +28,7 @@ public class MyChecker : MonoBehaviour {
     //Checks if the pressed keys make a word
     public virtual bool checkWord () {
 			
-		bool keyIsFound =  myDictionary.ContainsKey(wordToCheck);
-        return keyIsFound;
+        return myDictionary.ContainsKey(wordToCheck);
     }//chedkWord
 
 }//eof

@@ -233,7 +233,6 @@ public class NewGameManager : MonoBehaviour {
         this.LevelChecker();
         if (UnityEngine.Input.GetMouseButtonDown(0))
         {
-            UnityEngine.Collider2D[] allCols = null;
             // A raycast with a zero direction returns the collider at the clicked world point, so
             // menus and letters are hit-tested by their 2D colliders and tags.
             UnityEngine.RaycastHit2D raycastHit2D = UnityEngine.Physics2D.Raycast(this.gameCamera.ScreenToWorldPoint(UnityEngine.Input.mousePosition), Vector2.zero);
@@ -285,14 +284,9 @@ public class NewGameManager : MonoBehaviour {
                 this.menus.pauseMenu.gameObject.active = true;
                 // GetComponentsInChildren without includeInactive returns only active colliders,
                 // including the board root's own.
-                allCols = this.ourGameBoard.GetComponentsInChildren<UnityEngine.Collider2D>();
+                foreach (UnityEngine.Collider2D collider in this.ourGameBoard.GetComponentsInChildren<UnityEngine.Collider2D>())
                 {
-                    int index = 0;
-                    UnityEngine.Collider2D[] colliders = allCols;
-                    for (int count = colliders.Length; index < count; index++)
-                    {
-                        colliders[index].enabled = false;
-                    }
+                    collider.enabled = false;
                 }
                 UnityEngine.Time.timeScale = 0;
                 this.pauseGame = true;
@@ -306,14 +300,9 @@ public class NewGameManager : MonoBehaviour {
                     this.quitButton.gameObject.active = true;
                     this.ourGUI.gameObject.active = true;
                     this.menus.pauseMenu.gameObject.active = false;
-                    allCols = this.ourGameBoard.GetComponentsInChildren<UnityEngine.Collider2D>();
+                    foreach (UnityEngine.Collider2D collider in this.ourGameBoard.GetComponentsInChildren<UnityEngine.Collider2D>())
                     {
-                        int index = 0;
-                        UnityEngine.Collider2D[] colliders = allCols;
-                        for (int count = colliders.Length; index < count; index++)
-                        {
-                            colliders[index].enabled = true;
-                        }
+                        collider.enabled = true;
                     }
                     UnityEngine.Time.timeScale = 1;
                     this.pauseGame = false;
@@ -568,9 +557,7 @@ public class NewGameManager : MonoBehaviour {
     /// </summary>
     public virtual void LevelChecker()
     {
-        int currentLevel = this.level;
-        int checkedLevel = currentLevel;
-        if (checkedLevel == 10)
+        if (this.level == 10)
         {
             UnityEngine.Debug.Log("EndDemo");
             UnityEngine.Application.LoadLevel("EndDemo");
@@ -586,7 +573,6 @@ public class NewGameManager : MonoBehaviour {
     /// </summary>
     public virtual void NewGame()
     {
-        UnityEngine.Transform de = null;
         if (((this.freshGame && this.showGameBoard) && !this.nextLevel))
         {
             this.NextLevel();
@@ -598,8 +584,7 @@ public class NewGameManager : MonoBehaviour {
             this.background.gameObject.active = true;
             // The template stays in the scene. ourGameBoard tracks only the copy, which is what
             // pausing, quitting and LevelComplete disable or destroy.
-            de = ((UnityEngine.Transform)(UnityEngine.Object.Instantiate(this.newGameBoard, new UnityEngine.Vector3(this.newGameBoard.position.x, this.newGameBoard.position.y, 0), UnityEngine.Quaternion.identity)));
-            this.ourGameBoard = de;
+            this.ourGameBoard = ((UnityEngine.Transform)(UnityEngine.Object.Instantiate(this.newGameBoard, new UnityEngine.Vector3(this.newGameBoard.position.x, this.newGameBoard.position.y, 0), UnityEngine.Quaternion.identity)));
             this.ourGUI.gameObject.active = true;
             this.timer = this.resetTimer;
             this.quitButton.gameObject.active = true;
@@ -617,8 +602,7 @@ public class NewGameManager : MonoBehaviour {
                 this.wordsNeeded = (this.originalWordsNeeded + this.wordsNeededModifier) + this.level;
                 this.WordsNeeded();
                 this.background.gameObject.active = true;
-                de = ((UnityEngine.Transform)(UnityEngine.Object.Instantiate(this.newGameBoard, new UnityEngine.Vector3(this.newGameBoard.position.x, this.newGameBoard.position.y, 0), UnityEngine.Quaternion.identity)));
-                this.ourGameBoard = de;
+                this.ourGameBoard = ((UnityEngine.Transform)(UnityEngine.Object.Instantiate(this.newGameBoard, new UnityEngine.Vector3(this.newGameBoard.position.x, this.newGameBoard.position.y, 0), UnityEngine.Quaternion.identity)));
                 this.quitButton.gameObject.active = true;
                 this.menus.mainMenu.gameObject.active = false;
                 this.InvokeRepeating("LevelTimer", 1f, 1f);
@@ -796,7 +780,6 @@ public class NewGameManager : MonoBehaviour {
     public virtual void RetryLevel()
     {
         this.retries = 3;
-        UnityEngine.Transform de = null;
         this.menus.quitMenu.gameObject.active = false;
         this.menus.outOfTimeMenu.gameObject.active = false;
         this.menus.completedMenu.gameObject.active = false;
@@ -804,8 +787,7 @@ public class NewGameManager : MonoBehaviour {
         this.wordsNeeded = (this.originalWordsNeeded + this.wordsNeededModifier) + this.level;
         this.WordsNeeded();
         this.background.gameObject.active = true;
-        de = ((UnityEngine.Transform)(UnityEngine.Object.Instantiate(this.newGameBoard, new UnityEngine.Vector3(this.newGameBoard.position.x, this.newGameBoard.position.y, 0), UnityEngine.Quaternion.identity)));
-        this.ourGameBoard = de;
+        this.ourGameBoard = ((UnityEngine.Transform)(UnityEngine.Object.Instantiate(this.newGameBoard, new UnityEngine.Vector3(this.newGameBoard.position.x, this.newGameBoard.position.y, 0), UnityEngine.Quaternion.identity)));
         this.quitButton.gameObject.active = true;
         this.menus.mainMenu.gameObject.active = false;
         this.InvokeRepeating("LevelTimer", 1f, 1f);

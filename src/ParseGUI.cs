@@ -25,8 +25,7 @@ public class ParseGUI : System.Object
 	/// the digit count show 0, so a shorter number leaves no older digits on screen.
 	/// </summary>
 	public virtual void  ParseIntGUI ( GameObject go1  ,   GameObject go2  ,   GameObject go3  ,   GameObject go4  ,   GameObject go5  ,   GameObject go6  ,   GameObject go7  ,   GameObject go8  ,   GameObject go9  ,   GameObject go10  ,   int amount  )   {
-  int value  =  amount ;
-  string stringAmount  =  value.ToString (  ) ;
+  string stringAmount  =  amount.ToString (  ) ;
   int intFontColNumber ;
   string fontDigit  =  null ;
 
@@ -431,7 +430,7 @@ public class ParseGUI : System.Object
 		// be non-zero: integer division would throw, and here the float result would be infinite.
 		Vector2 size  =  new Vector2 (  (  1.0f / colCount  ) ,  (  1.0f / rowCount  )  ) ;
 		int uIndex  =  index % colCount;
-		int vIndex  =  (int)  (  index / colCount  ) ;
+		int vIndex  =  index / colCount;
 		// Cell offset: x moves right by whole cells and y counts rows down from the top edge,
 		// because texture v runs bottom to top. With the digit call (10 columns, 1 row, row 0) and
 		// colNumber 7, size is (0.1, 1) and the offset is (0.7, 0).
