@@ -15,11 +15,11 @@ public class MyChecker : MonoBehaviour {
 	
 	public virtual void Awake() {
 		
-		TextAsset bindata= Resources.Load("EnglishWords-1386093717146Tool name", typeof(TextAsset)) as TextAsset; //Loads the dictionary asset file
+		TextAsset wordList= Resources.Load("EnglishWords-1386093717146Tool name", typeof(TextAsset)) as TextAsset; //Loads the dictionary asset file
         
 		// ToDictionary throws ArgumentException if a line appears twice, including more than one
 		// empty line.
-		myDictionary = bindata.text.Split('\n')//Converts it to a string and Splits it into an array
+		myDictionary = wordList.text.Split('\n')//Converts it to a string and Splits it into an array
 					.ToDictionary(w => w);
 
 	}//Awake
