@@ -38,11 +38,6 @@ public class GUIObjects {
     public UnityEngine.GameObject comCorrect2;
     public UnityEngine.GameObject comMiss1;
     public UnityEngine.GameObject comMiss2;
-
-    public GUIObjects()
-    {
-    }
-
 }
 
 [Serializable]
@@ -55,11 +50,6 @@ public class Menus {
     public UnityEngine.Transform winMenu;
     public UnityEngine.Transform outOfTimeMenu;
     public UnityEngine.Transform instructionsMenu;
-
-    public Menus()
-    {
-    }
-
 }
 
 [Serializable]
@@ -690,10 +680,7 @@ public class NewGameManager : MonoBehaviour {
         }
         else
         {
-            if (!(this.timer <= 80))
-            {
-                this.timer = 90;
-            }
+            this.timer = 90;
         }
         this.wordsNeeded--;
         this.parseGUI.ParseIntGUI(this.guiObject.need1, this.guiObject.need2, null, null, null, null, null, null, null, null, this.wordsNeeded);
